@@ -1,0 +1,206 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace WinnerCardGame
+{
+	/// <summary>
+	/// Main game window. It declares one button per card slot plus per-seat pass, no-play and win
+	/// indicators; the game state lives in the public fields below, so any code holding the form
+	/// can change it.
+	/// </summary>
+	public class Form1 : System.Windows.Forms.Form
+	{
+		private System.Windows.Forms.Button p2Pass;
+		private System.Windows.Forms.Button p3Pass;
+		private System.Windows.Forms.Button p4Pass;
+		private System.Windows.Forms.Button p1Pass;
+		private System.Windows.Forms.Button play3j;
+		private System.Windows.Forms.Button play3g;
+		private System.Windows.Forms.Label msgBox;
+		private System.Windows.Forms.Label p2noplay;
+		private System.Windows.Forms.Label p3noplay;
+		private System.Windows.Forms.Label p4noplay;
+		private System.Windows.Forms.Label p1noplay;
+		private System.Windows.Forms.Button ok;
+		private System.Windows.Forms.ToolStripMenuItem difficultyToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem easyToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem mediumToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem difficultToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem quitToolStripMenuItem;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+		private System.Windows.Forms.ToolStripMenuItem statisticsToolStripMenuItem;
+		private System.Windows.Forms.Button button14;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+		/// <summary>
+		/// Starts at 13, which is also the number of card buttons per row (suffixes a to m). Check
+		/// every reader of this field before changing the start value.
+		/// </summary>
+		public int lastClick = 13;
+		/// <summary>
+		/// Wins and loses only ever start at zero here. Nothing in this declaration restores them
+		/// from a previous session.
+		/// </summary>
+		public int wins = 0;
+		/// <summary>
+		/// Current run of consecutive wins. It is kept apart from winsRowMax so the longest streak
+		/// survives after the current run resets.
+		/// </summary>
+		public int winsRow = 0;
+		/// <summary>
+		/// Longest winning streak seen. It should never fall below winsRow once the two are
+		/// compared after a win.
+		/// </summary>
+		public int winsRowMax = 0;
+		public int loses = 0;
+		/// <summary>
+		/// Starts false, so no pass card counts as selected until the user picks one.
+		/// </summary>
+		public bool passCardSelected = false;
+		/// <summary>
+		/// Starts true, so the end-of-game path expects user input before any game has finished.
+		/// </summary>
+		public bool endGameUserSelect = true;
+		/// <summary>
+		/// Starts at 5, which is outside the four seats p1 to p4. Keep any new start value distinct
+		/// from a real seat number.
+		/// </summary>
+		public int winPosition = 5;
+		/// <summary>
+		/// Starts at 0, which is also outside seats 1 to 4.
+		/// </summary>
+		public int whoWon = 0;
+		public int whoLost = 0;
+		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button button2;
+		private System.Windows.Forms.Button button3;
+		private System.Windows.Forms.Button button4;
+		private System.Windows.Forms.Button button5;
+		private System.Windows.Forms.Button button6;
+		private System.Windows.Forms.Button button7;
+		private System.Windows.Forms.Button button8;
+		private System.Windows.Forms.Button button9;
+		private System.Windows.Forms.Button button10;
+		private System.Windows.Forms.Button button11;
+		private System.Windows.Forms.Button button12;
+		private System.Windows.Forms.Button button13;
+		private System.Windows.Forms.Button button15;
+		/// <summary>
+		/// Each seat row has exactly thirteen play buttons, suffixed a to m. Code that indexes them
+		/// by letter has to keep all four rows complete and in step.
+		/// </summary>
+		private System.Windows.Forms.Button play1m;
+		private System.Windows.Forms.Button play1l;
+		private System.Windows.Forms.Button play1k;
+		private System.Windows.Forms.Button play1j;
+		private System.Windows.Forms.Button play1i;
+		private System.Windows.Forms.Button play1h;
+		private System.Windows.Forms.Button play1g;
+		private System.Windows.Forms.Button play1f;
+		private System.Windows.Forms.Button play1e;
+		private System.Windows.Forms.Button play1d;
+		private System.Windows.Forms.Button play1c;
+		private System.Windows.Forms.Button play1b;
+		private System.Windows.Forms.Button play1a;
+		private System.Windows.Forms.Button play2m;
+		private System.Windows.Forms.Button play2l;
+		private System.Windows.Forms.Button play2k;
+		private System.Windows.Forms.Button play2j;
+		private System.Windows.Forms.Button play2i;
+		private System.Windows.Forms.Button play2h;
+		private System.Windows.Forms.Button play2g;
+		private System.Windows.Forms.Button play2f;
+		private System.Windows.Forms.Button play2e;
+		private System.Windows.Forms.Button play2d;
+		private System.Windows.Forms.Button play2c;
+		private System.Windows.Forms.Button play2b;
+		private System.Windows.Forms.Button play2a;
+		private System.Windows.Forms.Button play3m;
+		private System.Windows.Forms.Button play3l;
+		private System.Windows.Forms.Button play3k;
+		private System.Windows.Forms.Button play3i;
+		private System.Windows.Forms.Button play3h;
+		private System.Windows.Forms.Button play3f;
+		private System.Windows.Forms.Button play3e;
+		private System.Windows.Forms.Button play3d;
+		private System.Windows.Forms.Button play3c;
+		private System.Windows.Forms.Button play3b;
+		private System.Windows.Forms.Button play3a;
+		private System.Windows.Forms.Button play4m;
+		private System.Windows.Forms.Button play4l;
+		private System.Windows.Forms.Button play4k;
+		private System.Windows.Forms.Button play4j;
+		private System.Windows.Forms.Button play4i;
+		private System.Windows.Forms.Button play4h;
+		private System.Windows.Forms.Button play4g;
+		private System.Windows.Forms.Button play4f;
+		private System.Windows.Forms.Button play4e;
+		private System.Windows.Forms.Button play4d;
+		private System.Windows.Forms.Button play4c;
+		private System.Windows.Forms.Button play4b;
+		private System.Windows.Forms.Button play4a;
+		/// <summary>
+		/// The c1, c2 and c3 rows also hold thirteen buttons each, suffixed a to m, but their
+		/// declaration order differs from the suffix order. Do not rely on declaration order when
+		/// iterating.
+		/// </summary>
+		private System.Windows.Forms.Button c1a;
+		private System.Windows.Forms.Button c1b;
+		private System.Windows.Forms.Button c1c;
+		private System.Windows.Forms.Button c1f;
+		private System.Windows.Forms.Button c1e;
+		private System.Windows.Forms.Button c1d;
+		private System.Windows.Forms.Button c2m;
+		private System.Windows.Forms.Button c2l;
+		private System.Windows.Forms.Button c2k;
+		private System.Windows.Forms.Button c2j;
+		private System.Windows.Forms.Button c2i;
+		private System.Windows.Forms.Button c2h;
+		private System.Windows.Forms.Button c2g;
+		private System.Windows.Forms.Button c2f;
+		private System.Windows.Forms.Button c2e;
+		private System.Windows.Forms.Button c2d;
+		private System.Windows.Forms.Button c2c;
+		private System.Windows.Forms.Button c2b;
+		private System.Windows.Forms.Button c2a;
+		private System.Windows.Forms.Button c1l;
+		private System.Windows.Forms.Button c1k;
+		private System.Windows.Forms.Button c1j;
+		private System.Windows.Forms.Button c1i;
+		private System.Windows.Forms.Button c1h;
+		private System.Windows.Forms.Button c1g;
+		private System.Windows.Forms.Button c1m;
+		private System.Windows.Forms.Button c3m;
+		private System.Windows.Forms.Button c3l;
+		private System.Windows.Forms.Button c3k;
+		private System.Windows.Forms.Button c3j;
+		private System.Windows.Forms.Button c3i;
+		private System.Windows.Forms.Button c3h;
+		private System.Windows.Forms.Button c3g;
+		private System.Windows.Forms.Button c3f;
+		private System.Windows.Forms.Button c3e;
+		private System.Windows.Forms.Button c3d;
+		private System.Windows.Forms.Button c3c;
+		private System.Windows.Forms.Button c3b;
+		private System.Windows.Forms.Button c3a;
+		private System.Windows.Forms.MenuStrip menuStrip1;
+		private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem dealNewToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem passToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem clearSelectedToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem rulesToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
+		private System.Windows.Forms.Button button16;
+		private System.Windows.Forms.Button button17;
+		private System.Windows.Forms.Button p2win;
+		private System.Windows.Forms.Button p4win;
+		private System.Windows.Forms.Button p3win;
+		private System.Windows.Forms.Button p1win;
+
+		/// <summary>
+		/// Stays null unless a designer component that needs disposal is added. Any disposal code
+		/// must check it for null first.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+	}
+}
