@@ -1,4 +1,8 @@
+using System;
 using System.ComponentModel;
+using System.Drawing;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace WinnerCardGame
@@ -202,5 +206,101 @@ namespace WinnerCardGame
 		/// must check it for null first.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
+
+		public Form1()
+		{
+			InitializeComponent();
+			msgBox.Text = "Choose File > Deal New to start a game.";
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// Creates every declared control and menu item, names it after its field and places the
+		/// rows by name.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			foreach (FieldInfo field in typeof(Form1).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+				if (field.FieldType.IsSubclassOf(typeof(Component)))
+				{
+					object item = Activator.CreateInstance(field.FieldType);
+					field.SetValue(this, item);
+					if (item is Control control)
+					{
+						control.Name = field.Name;
+						Controls.Add(control);
+					}
+					else
+					{
+						string text = Regex.Replace(field.Name.Replace("ToolStripMenuItem", ""), "\\B[A-Z]", " $0");
+						((ToolStripItem)item).Text = char.ToUpper(text[0]) + text.Substring(1);
+						((ToolStripItem)item).Name = field.Name;
+					}
+				}
+			for (int seat = 0; seat < 4; seat++)
+			{
+				int y = seat == 0 ? 280 : 70 * seat - 40;
+				Control tag = Controls["button" + (14 + seat)];
+				tag.Text = seat == 0 ? "You" : "Player " + (seat + 1);
+				tag.SetBounds(10, y, 75, 28);
+				for (int i = 0; i < 13; i++)
+				{
+					HandButton(seat, i).SetBounds(95 + 42 * i, y, 40, 28);
+					HandButton(seat, i).BackColor = seat == 0 ? SystemColors.Control : Color.SteelBlue;
+					PlayButton(seat, i).SetBounds(95 + 42 * i, seat == 0 ? 250 : y + 30, 40, 28);
+				}
+				string[] indicators = { "Pass", "noplay", "win" };
+				for (int i = 0; i < 3; i++)
+				{
+					Control indicator = Controls["p" + (seat + 1) + indicators[i]];
+					indicator.Text = new[] { "Pass", "No play", "Win" }[i];
+					indicator.SetBounds(650 + 60 * i, y, 55, 28);
+					indicator.Visible = false;
+				}
+			}
+			msgBox.SetBounds(10, 320, 630, 28);
+			ok.SetBounds(650, 315, 55, 28);
+			ok.Text = "OK";
+			menuStrip1.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, difficultyToolStripMenuItem, helpToolStripMenuItem });
+			fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { dealNewToolStripMenuItem, passToolStripMenuItem, clearSelectedToolStripMenuItem, toolStripSeparator1, statisticsToolStripMenuItem, toolStripSeparator2, quitToolStripMenuItem });
+			difficultyToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { easyToolStripMenuItem, mediumToolStripMenuItem, difficultToolStripMenuItem });
+			helpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { rulesToolStripMenuItem, aboutToolStripMenuItem });
+			mediumToolStripMenuItem.Checked = true;
+			foreach (ToolStripMenuItem level in difficultyToolStripMenuItem.DropDownItems)
+				level.Click += (sender, e) =>
+				{
+					foreach (ToolStripMenuItem other in difficultyToolStripMenuItem.DropDownItems)
+						other.Checked = other == sender;
+				};
+			statisticsToolStripMenuItem.Click += (sender, e) => MessageBox.Show($"Wins: {wins}\nLoses: {loses}\nWins in a row: {winsRow}\nMost wins in a row: {winsRowMax}", "Statistics");
+			rulesToolStripMenuItem.Click += (sender, e) => MessageBox.Show("Cards rank 3 lowest to A, then 2; suits D, C, H, S. Play a set (1 to 4 cards of one rank) or a run (3 or more ranks in a row, no 2s). To follow, play the same kind and count with a higher top card, or pass. When the turn comes back to the last player, the table clears and that player leads. The 3D leads the first game, the last winner later ones. The first to play out wins; at the next deal the one with most cards left gives the winner its highest card and gets one back.", "Rules");
+			aboutToolStripMenuItem.Click += (sender, e) => MessageBox.Show("Winner card game", "About");
+			quitToolStripMenuItem.Click += (sender, e) => Close();
+			MainMenuStrip = menuStrip1;
+			ClientSize = new Size(830, 355);
+			Text = "Winner";
+		}
+
+		Control HandButton(int seat, int i)
+		{
+			return Controls[seat == 0 ? "button" + (i + 1) : "c" + seat + (char)('a' + i)];
+		}
+
+		Control PlayButton(int seat, int i)
+		{
+			return Controls["play" + (seat + 1) + (char)('a' + i)];
+		}
+
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new Form1());
+		}
 	}
 }
