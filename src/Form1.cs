@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -206,11 +208,20 @@ namespace WinnerCardGame
 		/// must check it for null first.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
+		/// <summary>
+		/// Seat 0 is the user. Hands are sorted; played holds what each seat played last.
+		/// </summary>
+		public List<int>[] hands = Enumerable.Range(0, 4).Select(seat => new List<int>()).ToArray();
+		public List<int>[] played = Enumerable.Range(0, 4).Select(seat => new List<int>()).ToArray();
+		public List<int> table = new List<int>(), selected = new List<int>();
+		public bool[] passed = new bool[4];
+		public int turn;
+		public Random random = new Random();
 
 		public Form1()
 		{
 			InitializeComponent();
-			msgBox.Text = "Choose File > Deal New to start a game.";
+			ShowTable("Choose File > Deal New to start a game.");
 		}
 
 		protected override void Dispose(bool disposing)
@@ -252,7 +263,10 @@ namespace WinnerCardGame
 				for (int i = 0; i < 13; i++)
 				{
 					HandButton(seat, i).SetBounds(95 + 42 * i, y, 40, 28);
-					HandButton(seat, i).BackColor = seat == 0 ? SystemColors.Control : Color.SteelBlue;
+					if (seat == 0)
+						HandButton(seat, i).Click += card_Click;
+					else
+						HandButton(seat, i).BackColor = Color.SteelBlue;
 					PlayButton(seat, i).SetBounds(95 + 42 * i, seat == 0 ? 250 : y + 30, 40, 28);
 				}
 				string[] indicators = { "Pass", "noplay", "win" };
@@ -261,12 +275,20 @@ namespace WinnerCardGame
 					Control indicator = Controls["p" + (seat + 1) + indicators[i]];
 					indicator.Text = new[] { "Pass", "No play", "Win" }[i];
 					indicator.SetBounds(650 + 60 * i, y, 55, 28);
-					indicator.Visible = false;
 				}
 			}
 			msgBox.SetBounds(10, 320, 630, 28);
 			ok.SetBounds(650, 315, 55, 28);
 			ok.Text = "OK";
+			ok.Click += ok_Click;
+			dealNewToolStripMenuItem.Click += dealNew_Click;
+			passToolStripMenuItem.Click += pass_Click;
+			clearSelectedToolStripMenuItem.Click += (sender, e) =>
+			{
+				selected.Clear();
+				lastClick = 13;
+				ShowTable(msgBox.Text);
+			};
 			menuStrip1.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, difficultyToolStripMenuItem, helpToolStripMenuItem });
 			fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { dealNewToolStripMenuItem, passToolStripMenuItem, clearSelectedToolStripMenuItem, toolStripSeparator1, statisticsToolStripMenuItem, toolStripSeparator2, quitToolStripMenuItem });
 			difficultyToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { easyToolStripMenuItem, mediumToolStripMenuItem, difficultToolStripMenuItem });
@@ -295,6 +317,173 @@ namespace WinnerCardGame
 		Control PlayButton(int seat, int i)
 		{
 			return Controls["play" + (seat + 1) + (char)('a' + i)];
+		}
+
+		static string CardText(int card)
+		{
+			return "3 4 5 6 7 8 9 10 J Q K A 2".Split()[card / 4] + "DCHS"[card % 4];
+		}
+
+		/// <summary>
+		/// 1 for a set, 2 for a run, 0 for neither; the cards are sorted.
+		/// </summary>
+		public static int Kind(List<int> cards)
+		{
+			if (cards.Count > 0 && cards.All(card => card / 4 == cards[0] / 4))
+				return 1;
+			for (int i = 1; i < cards.Count; i++)
+				if (cards[i] / 4 != cards[i - 1] / 4 + 1 || cards[i] >= 48)
+					return 0;
+			return cards.Count >= 3 ? 2 : 0;
+		}
+
+		public static bool Beats(List<int> cards, List<int> table)
+		{
+			return Kind(cards) > 0 && (table.Count == 0 || Kind(cards) == Kind(table) && cards.Count == table.Count && cards.Last() > table.Last());
+		}
+
+		/// <summary>
+		/// Every set and run in the sorted hand that beats the table, lowest first.
+		/// </summary>
+		public static List<List<int>> Plays(List<int> hand, List<int> table)
+		{
+			List<List<int>> plays = new List<List<int>>();
+			List<int> tops = hand.Where((card, i) => i == hand.Count - 1 || hand[i + 1] / 4 != card / 4).ToList();
+			for (int i = 0; i < hand.Count; i++)
+				for (int j = i; j < hand.Count && hand[j] / 4 == hand[i] / 4; j++)
+					plays.Add(hand.GetRange(i, j - i + 1));
+			for (int i = 0; i < tops.Count; i++)
+				for (int count = 3; i + count <= tops.Count; count++)
+					plays.Add(tops.GetRange(i, count));
+			return plays.Where(play => Beats(play, table)).OrderBy(play => play.Last()).ToList();
+		}
+
+		void dealNew_Click(object sender, EventArgs e)
+		{
+			List<int> deck = Enumerable.Range(0, 52).OrderBy(card => random.Next()).ToList();
+			for (int seat = 0; seat < 4; seat++)
+			{
+				hands[seat] = deck.GetRange(13 * seat, 13);
+				hands[seat].Sort();
+				played[seat] = new List<int>();
+			}
+			table = new List<int>();
+			selected = new List<int>();
+			passed = new bool[4];
+			winPosition = 5;
+			lastClick = 13;
+			endGameUserSelect = false;
+			turn = Array.FindIndex(hands, hand => hand[0] == 0);
+			ComputerPlays();
+		}
+
+		void card_Click(object sender, EventArgs e)
+		{
+			lastClick = int.Parse(((Control)sender).Name.Substring(6)) - 1;
+			if (!selected.Remove(hands[0][lastClick]))
+				selected.Add(hands[0][lastClick]);
+			ShowTable(msgBox.Text);
+		}
+
+		void ok_Click(object sender, EventArgs e)
+		{
+			selected.Sort();
+			if (endGameUserSelect)
+				ShowTable("Choose File > Deal New to start a game.");
+			else if (!Beats(selected, table))
+				ShowTable("Those cards don't beat the table.");
+			else
+			{
+				Play(selected);
+				selected = new List<int>();
+				lastClick = 13;
+				ComputerPlays();
+			}
+		}
+
+		void pass_Click(object sender, EventArgs e)
+		{
+			if (endGameUserSelect)
+				ShowTable("Choose File > Deal New to start a game.");
+			else if (table.Count == 0)
+				ShowTable("You lead, so you can't pass.");
+			else
+			{
+				Pass();
+				ComputerPlays();
+			}
+		}
+
+		/// <summary>
+		/// The computer seats play in turn until it is the user's turn or the game is over.
+		/// </summary>
+		void ComputerPlays()
+		{
+			while (turn != 0 && !endGameUserSelect)
+			{
+				List<List<int>> plays = Plays(hands[turn], table);
+				if (plays.Count == 0)
+					Pass();
+				else if (easyToolStripMenuItem.Checked)
+					Play(plays[random.Next(plays.Count)]);
+				else
+					Play(difficultToolStripMenuItem.Checked ? plays.OrderByDescending(play => play.Count).First() : plays[0]);
+			}
+			ShowTable(table.Count == 0 ? "You lead: select cards and press OK." : "Select cards that beat the table and press OK, or choose File > Pass.");
+		}
+
+		void Play(List<int> cards)
+		{
+			hands[turn].RemoveAll(cards.Contains);
+			played[turn] = table = cards;
+			passed = new bool[4];
+			winPosition = turn + 1;
+			NextTurn();
+		}
+
+		void Pass()
+		{
+			passed[turn] = true;
+			NextTurn();
+		}
+
+		/// <summary>
+		/// When the turn comes back to the seat whose play stands, the trick is over.
+		/// </summary>
+		void NextTurn()
+		{
+			turn = (turn + 1) % 4;
+			if (turn + 1 == winPosition)
+			{
+				table = new List<int>();
+				passed = new bool[4];
+			}
+		}
+
+		/// <summary>
+		/// Shows the hands, the played rows, the indicators and the message.
+		/// </summary>
+		void ShowTable(string message)
+		{
+			for (int seat = 0; seat < 4; seat++)
+			{
+				for (int i = 0; i < 13; i++)
+				{
+					HandButton(seat, i).Visible = i < hands[seat].Count;
+					PlayButton(seat, i).Visible = i < played[seat].Count;
+					if (i < played[seat].Count)
+						PlayButton(seat, i).Text = CardText(played[seat][i]);
+					if (seat == 0 && i < hands[0].Count)
+					{
+						HandButton(0, i).Text = CardText(hands[0][i]);
+						HandButton(0, i).BackColor = selected.Contains(hands[0][i]) ? Color.Gold : SystemColors.Control;
+					}
+				}
+				Controls["p" + (seat + 1) + "Pass"].Visible = passed[seat];
+				Controls["p" + (seat + 1) + "noplay"].Visible = passed[seat] && Plays(hands[seat], table).Count == 0;
+				Controls["p" + (seat + 1) + "win"].Visible = winPosition == seat + 1;
+			}
+			msgBox.Text = message;
 		}
 
 		[STAThread]

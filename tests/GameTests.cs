@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WinnerCardGame;
@@ -10,6 +12,25 @@ public class GameTests
 		Form1 form = new Form1();
 		form.Show();
 		return form;
+	}
+
+	static Form1 Dealt(int seed)
+	{
+		Form1 form = Shown();
+		form.random = new Random(seed);
+		Item(form, "dealNew").PerformClick();
+		return form;
+	}
+
+	static void Click(Form1 form, params string[] buttons)
+	{
+		foreach (string button in buttons)
+			((Button)form.Controls[button]).PerformClick();
+	}
+
+	static List<int> Cards(params int[] cards)
+	{
+		return cards.ToList();
 	}
 
 	static ToolStripMenuItem Item(Form1 form, string name)
@@ -27,5 +48,66 @@ public class GameTests
 		Assert.False(Item(form, "medium").Checked);
 		Item(form, "quit").PerformClick();
 		Assert.True(form.IsDisposed);
+	}
+
+	[Fact]
+	public void DealGivesEachSeatThirteenOfFiftyTwoCards()
+	{
+		Form1 form = Dealt(1);
+		Assert.Equal(52, form.hands.Concat(form.played).SelectMany(cards => cards).Distinct().Count());
+		Assert.All(new[] { 0, 1, 2, 3 }, seat => Assert.Equal(13, form.hands[seat].Count + form.played[seat].Count));
+	}
+
+	[Fact]
+	public void OkPlaysOnlyWhatBeatsTheTable()
+	{
+		Form1 form = Dealt(1);
+		form.hands[0] = Cards(0, 1, 8);
+		form.table = Cards();
+		Click(form, "button1", "button3", "ok");
+		Assert.Equal(3, form.hands[0].Count);
+		Assert.Contains("beat", form.Controls["msgBox"].Text);
+		Item(form, "clearSelected").PerformClick();
+		Click(form, "button1", "button2", "ok");
+		Assert.Equal(Cards(8), form.hands[0]);
+		Assert.Equal(Cards(0, 1), form.played[0]);
+	}
+
+	[Fact]
+	public void PassIsRefusedWhileLeading()
+	{
+		Form1 form = Dealt(1);
+		form.table = Cards();
+		Item(form, "pass").PerformClick();
+		Assert.Equal(0, form.turn);
+		Assert.False(form.passed[0]);
+		Assert.Contains("can't pass", form.Controls["msgBox"].Text);
+	}
+
+	[Theory]
+	[InlineData("easy", new[] { 5 })]
+	[InlineData("medium", new[] { 4 })]
+	[InlineData("difficult", new[] { 5, 8, 12 })]
+	public void ComputerLeadsByDifficultyAfterThePass(string difficulty, int[] expected)
+	{
+		Form1 form = Dealt(1);
+		Item(form, difficulty).PerformClick();
+		form.hands[1] = Cards(4, 5, 8, 12);
+		form.table = Cards(51);
+		form.winPosition = 2;
+		Item(form, "pass").PerformClick();
+		Assert.Equal(expected, form.played[1]);
+	}
+
+	[Fact]
+	public void RulesCompareKindCountAndTopCard()
+	{
+		Assert.True(Form1.Beats(Cards(4, 5), Cards(0, 1)));
+		Assert.True(Form1.Beats(Cards(4, 8, 12), Cards(0, 4, 8)));
+		Assert.False(Form1.Beats(Cards(4, 8, 12), Cards(0, 1, 2)));
+		Assert.Equal(0, Form1.Kind(Cards(40, 44, 48)));
+		Assert.False(Form1.Beats(Cards(4, 5), Cards(0)));
+		Assert.False(Form1.Beats(Cards(0), Cards(4)));
+		Assert.True(Form1.Beats(Cards(1), Cards(0)));
 	}
 }
