@@ -221,7 +221,7 @@ namespace WinnerCardGame
 		public Form1()
 		{
 			InitializeComponent();
-			ShowTable("Choose File > Deal New to start a game.");
+			AskDeal();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -373,13 +373,26 @@ namespace WinnerCardGame
 			winPosition = 5;
 			lastClick = 13;
 			endGameUserSelect = false;
-			turn = Array.FindIndex(hands, hand => hand[0] == 0);
-			ComputerPlays();
+			turn = whoWon > 0 ? whoWon - 1 : Array.FindIndex(hands, hand => hand[0] == 0);
+			passCardSelected = whoWon != 1;
+			if (whoWon > 1)
+				Exchange(hands[turn][0]);
+			if (passCardSelected)
+				ComputerPlays();
+			else
+				ShowTable("Click the card to give " + Controls["button" + (13 + whoLost)].Text + " and press OK.");
 		}
 
 		void card_Click(object sender, EventArgs e)
 		{
+			if (endGameUserSelect)
+			{
+				AskDeal();
+				return;
+			}
 			lastClick = int.Parse(((Control)sender).Name.Substring(6)) - 1;
+			if (!passCardSelected)
+				selected.Clear();
 			if (!selected.Remove(hands[0][lastClick]))
 				selected.Add(hands[0][lastClick]);
 			ShowTable(msgBox.Text);
@@ -389,12 +402,18 @@ namespace WinnerCardGame
 		{
 			selected.Sort();
 			if (endGameUserSelect)
-				ShowTable("Choose File > Deal New to start a game.");
-			else if (!Beats(selected, table))
+				AskDeal();
+			else if (!passCardSelected && lastClick == 13)
+				ShowTable("Click the card to give first.");
+			else if (passCardSelected && !Beats(selected, table))
 				ShowTable("Those cards don't beat the table.");
 			else
 			{
-				Play(selected);
+				if (passCardSelected)
+					Play(selected);
+				else
+					Exchange(hands[0][lastClick]);
+				passCardSelected = true;
 				selected = new List<int>();
 				lastClick = 13;
 				ComputerPlays();
@@ -404,7 +423,7 @@ namespace WinnerCardGame
 		void pass_Click(object sender, EventArgs e)
 		{
 			if (endGameUserSelect)
-				ShowTable("Choose File > Deal New to start a game.");
+				AskDeal();
 			else if (table.Count == 0)
 				ShowTable("You lead, so you can't pass.");
 			else
@@ -429,7 +448,10 @@ namespace WinnerCardGame
 				else
 					Play(difficultToolStripMenuItem.Checked ? plays.OrderByDescending(play => play.Count).First() : plays[0]);
 			}
-			ShowTable(table.Count == 0 ? "You lead: select cards and press OK." : "Select cards that beat the table and press OK, or choose File > Pass.");
+			if (endGameUserSelect)
+				AskDeal();
+			else
+				ShowTable(table.Count == 0 ? "You lead: select cards and press OK." : "Select cards that beat the table and press OK, or choose File > Pass.");
 		}
 
 		void Play(List<int> cards)
@@ -438,7 +460,47 @@ namespace WinnerCardGame
 			played[turn] = table = cards;
 			passed = new bool[4];
 			winPosition = turn + 1;
-			NextTurn();
+			if (hands[turn].Count > 0)
+				NextTurn();
+			else
+				EndGame();
+		}
+
+		void EndGame()
+		{
+			endGameUserSelect = true;
+			whoWon = winPosition;
+			whoLost = Array.FindIndex(hands, hand => hand.Count == hands.Max(other => other.Count)) + 1;
+			if (whoWon == 1)
+			{
+				wins++;
+				winsRow++;
+				winsRowMax = Math.Max(winsRowMax, winsRow);
+			}
+			else
+			{
+				loses++;
+				winsRow = 0;
+			}
+		}
+
+		/// <summary>
+		/// The loser gives the winner its highest card and gets the given card back.
+		/// </summary>
+		void Exchange(int card)
+		{
+			List<int> winner = hands[whoWon - 1], loser = hands[whoLost - 1];
+			winner.Add(loser.Last());
+			loser.RemoveAt(loser.Count - 1);
+			winner.Remove(card);
+			loser.Add(card);
+			winner.Sort();
+			loser.Sort();
+		}
+
+		void AskDeal()
+		{
+			ShowTable((whoWon > 0 ? Controls["button" + (13 + whoWon)].Text + " won. " : "") + "Choose File > Deal New.");
 		}
 
 		void Pass()

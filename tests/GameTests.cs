@@ -110,4 +110,39 @@ public class GameTests
 		Assert.False(Form1.Beats(Cards(0), Cards(4)));
 		Assert.True(Form1.Beats(Cards(1), Cards(0)));
 	}
+
+	[Fact]
+	public void UserWinCountsAndWaitsForThePassCard()
+	{
+		Form1 form = Dealt(1);
+		form.hands = new[] { Cards(51), Cards(0), Cards(1, 2), Cards(3, 4) };
+		form.table = Cards();
+		Click(form, "button1", "ok");
+		Assert.Equal(new[] { 1, 3, 1, 1, 1 }, new[] { form.whoWon, form.whoLost, form.wins, form.winsRow, form.winsRowMax });
+		Item(form, "dealNew").PerformClick();
+		Click(form, "ok");
+		Assert.False(form.passCardSelected);
+		int given = form.hands[0][0], highest = form.hands[2].Last();
+		Click(form, "button1", "ok");
+		Assert.Contains(highest, form.hands[0]);
+		Assert.Contains(given, form.hands[2]);
+		Assert.True(form.passCardSelected);
+	}
+
+	[Fact]
+	public void ComputerWinCountsAndExchangesByItself()
+	{
+		Form1 form = Dealt(1);
+		List<int> dealt = form.hands[0].ToList();
+		form.winsRow = form.winsRowMax = 2;
+		form.hands = new[] { form.hands[0], Cards(50), Cards(1), Cards(2) };
+		form.table = Cards(0);
+		form.winPosition = 4;
+		Item(form, "pass").PerformClick();
+		Assert.Equal(new[] { 2, 1, 1, 0, 2 }, new[] { form.whoWon, form.whoLost, form.loses, form.winsRow, form.winsRowMax });
+		form.random = new Random(1);
+		Item(form, "dealNew").PerformClick();
+		Assert.DoesNotContain(dealt.Last(), form.hands[0]);
+		Assert.Equal(12, form.hands[0].Intersect(dealt).Count());
+	}
 }
